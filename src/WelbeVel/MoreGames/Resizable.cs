@@ -1,0 +1,7 @@
+using UnityEngine;
+
+namespace WelbeVel.MoreGames {
+    [ExecuteInEditMode()]
+    public class Resizable : MonoBehaviour {
+    }
+}
