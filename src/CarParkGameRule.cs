@@ -1,0 +1,7 @@
+public class CarParkGameRule
+{
+	public static void LoadCurrentLevel()
+	{
+		Loading.LoadScene("Level" + Main.Sington().GetUserData().nowlevel, "Loading");
+	}
+}

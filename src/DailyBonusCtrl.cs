@@ -1,0 +1,9 @@
+using System;
+
+public class DailyBonusCtrl
+{
+	public static bool IsGot()
+	{
+		return Main.Sington().GetUserData().bonusday == DateTime.Today.ToString("yyyy-MM-dd");
+	}
+}

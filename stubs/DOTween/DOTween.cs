@@ -1,0 +1,10 @@
+// Stand-in for DG.Tweening.DOTween.
+namespace DG.Tweening;
+
+public static class DOTween
+{
+	public static Sequence Sequence()
+	{
+		return new Sequence();
+	}
+}

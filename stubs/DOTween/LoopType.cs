@@ -1,0 +1,7 @@
+// Stand-in for DG.Tweening.LoopType.
+namespace DG.Tweening;
+
+public enum LoopType
+{
+	Yoyo
+}

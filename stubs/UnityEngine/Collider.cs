@@ -1,0 +1,6 @@
+// Stand-in for UnityEngine.Collider.
+namespace UnityEngine;
+
+public class Collider : Component
+{
+}

@@ -1,0 +1,9 @@
+// Stand-in for UnityEngine.ContextMenu.
+namespace UnityEngine;
+
+public class ContextMenu : System.Attribute
+{
+	public ContextMenu(string item)
+	{
+	}
+}

@@ -1,0 +1,6 @@
+// Stand-in for UnityEngine.ExecuteInEditMode.
+namespace UnityEngine;
+
+public class ExecuteInEditMode : System.Attribute
+{
+}

@@ -1,0 +1,8 @@
+// Stand-in for UnityEngine.KeyCode.
+namespace UnityEngine;
+
+public enum KeyCode
+{
+	C,
+	V
+}

@@ -1,0 +1,6 @@
+// Stand-in for UnityEngine.Projector.
+namespace UnityEngine;
+
+public class Projector : Behaviour
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for UnityEngine.Quaternion; rotation isn't modelled.
+namespace UnityEngine;
+
+public struct Quaternion
+{
+}

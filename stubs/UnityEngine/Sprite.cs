@@ -1,0 +1,6 @@
+// Stand-in for UnityEngine.Sprite.
+namespace UnityEngine;
+
+public class Sprite : Object
+{
+}

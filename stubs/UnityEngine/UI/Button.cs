@@ -1,0 +1,6 @@
+// Stand-in for UnityEngine.UI.Button.
+namespace UnityEngine.UI;
+
+public class Button : Behaviour
+{
+}
