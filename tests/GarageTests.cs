@@ -4,12 +4,6 @@ using Xunit;
 
 public class GarageTests : HostTest
 {
-	static GDECarData Car(string key)
-	{
-		Main.Sington().GetGameDate().TryGetCustom(key, out GDECarData car);
-		return car;
-	}
-
 	[Fact]
 	public void BrowsingStopsAtEitherEnd()
 	{
@@ -33,7 +27,7 @@ public class GarageTests : HostTest
 		Assert.Contains("Speed best=0.6666667 now=0.50666666", Do("load Garage", "click Garage OnClickUpdate", "click Dialog OnYes"));
 		Assert.Contains("Not enough coins!", Do("click Garage OnClickUpdate", "click Dialog OnYes"));
 		Assert.DoesNotContain("Window", Do("click Dialog OnNo", "click Garage OnRight", "click Garage OnClickUpdate"));
-		Car("Car1").nowLevel = 5;
+		Garage.garage.cars[0].nowLevel = 5;
 		Assert.DoesNotContain("Window", Do("click Garage OnLeft", "click Garage OnClickUpdate"));
 	}
 
@@ -41,11 +35,11 @@ public class GarageTests : HostTest
 	public void RealMoneyNeedsBillingToSucceed()
 	{
 		Do("load Garage", "click Garage OnFullUpdate", "click Garage OnRight", "click Garage OnRealMoneyBuy");
-		Assert.False(Car("Car2").isunlcok);
-		Assert.Equal(1, Car("Car1").nowLevel);
+		Assert.False(Garage.garage.cars[1].isunlcok);
+		Assert.Equal(1, Garage.garage.cars[0].nowLevel);
 		ZallalinSDK.paid = true;
 		Assert.Contains("nowcarlevel=5", Do("click Garage OnRealMoneyBuy", "click Garage OnFullUpdate"));
-		Assert.True(Car("Car2").isunlcok);
+		Assert.True(Garage.garage.cars[1].isunlcok);
 	}
 
 	[Fact]
@@ -58,12 +52,13 @@ public class GarageTests : HostTest
 	public void ItemsApplyOrAreBoughtFirst()
 	{
 		Do("load Garage", "click Paint OnClick");
-		Assert.Same(Car("Car1").paint_list[0], Car("Car1").nowpaint);
+		GDECarData car = Garage.garage.cars[0];
+		Assert.Same(car.paint_list[0], car.nowpaint);
 		Assert.Contains("Cost \"600\"", Do("click Paint#2 OnClick", "click Dialog OnYes", "click Board OnClick"));
-		Assert.Same(Car("Car1").paint_list[1], Car("Car1").nowpaint);
+		Assert.Same(car.paint_list[1], car.nowpaint);
 		Assert.Contains("Not enough coins!", Do("click Dialog OnYes"));
 		Do("click Garage WheelClick", "click Wheel#2 OnClick", "click WatchVideo OnClick", "click Board OnClick", "click WatchVideo OnClick");
-		Assert.Same(Car("Car1").wheel_list[1], Car("Car1").nowwheel);
+		Assert.Same(car.wheel_list[1], car.nowwheel);
 		Assert.Equal(3, log.ToString().Split("Sound WheelUpdate").Length);
 	}
 

@@ -10,7 +10,7 @@ public static class Application
 	public static string loadedLevelName;
 	public static Action<string> builder;
 	internal static float time;
-	internal static List<(MonoBehaviour target, string method, float at)> invokes = new List<(MonoBehaviour, string, float)>();
+	internal static List<(MonoBehaviour target, string method, float at)> invokes = new();
 	static string pending;
 
 	public static void LoadLevel(string name)

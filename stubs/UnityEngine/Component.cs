@@ -8,8 +8,7 @@ namespace UnityEngine;
 public class Component : Object
 {
 	public GameObject gameObject;
-	internal bool awake;
-	internal bool started;
+	internal bool awake, started;
 
 	public Transform transform => gameObject.transform;
 

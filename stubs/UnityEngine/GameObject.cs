@@ -100,12 +100,13 @@ public class GameObject : Object
 	{
 		destroyed = true;
 		activeSelf = false;
+		transform.SetParent(null);
 		scene.Remove(this);
 		foreach (Component c in components)
 		{
 			c.destroyed = true;
 		}
-		foreach (Transform t in transform.children)
+		foreach (Transform t in transform.children.ToArray())
 		{
 			t.gameObject.Remove();
 		}

@@ -25,7 +25,6 @@ public class Object
 
 	public static void Destroy(Object obj)
 	{
-		(obj as GameObject).transform.SetParent(null);
 		(obj as GameObject).Remove();
 	}
 
