@@ -17,7 +17,7 @@ public class LevelSelect : MonoBehaviour
         List<string> Alldata = Main.Sington().GetKeysBySchema("LevelData");
         foreach (string key in Alldata)
         {
-            Main.Sington().GetGameDate().TryGetCustom(key, out GameDataEditor.GDELevelDataData data);
+            Main.Sington().GetGameData().TryGetCustom(key, out GameDataEditor.GDELevelDataData data);
             if (data.belongscene == Main.Sington().GetUserData().nowScene)
             {
                 keys.Add(key);
@@ -26,7 +26,7 @@ public class LevelSelect : MonoBehaviour
 		List<GameObject> icons = maker.MakeList(keys.Count);
 		for (int i = 0; i < icons.Count; i++)
 		{
-			Main.Sington().GetGameDate().TryGetCustom(keys[i], out GameDataEditor.GDELevelDataData data);
+			Main.Sington().GetGameData().TryGetCustom(keys[i], out GameDataEditor.GDELevelDataData data);
 			icons[i].GetComponent<LevelIcon>().level = int.Parse(data.Key.Remove(0, 5));
 			icons[i].GetComponent<LevelIcon>().starCount = data.nowStars;
 			if (!data.isunlcok)

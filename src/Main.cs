@@ -27,7 +27,7 @@ public class Main
 		return user;
 	}
 
-	public Dictionary<string, object> GetGameDate()
+	public Dictionary<string, object> GetGameData()
 	{
 		return GDEDataManager.DataDictionary;
 	}
