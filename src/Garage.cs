@@ -73,7 +73,7 @@ public class Garage : ZallalinComponent
 
 		for (int i = 0; i < cars.Count; i++)
 		{
-			GameObject obj = Instantiate(Resources.Load<GameObject>("ShowBus/" + cars[i].toshow)) as GameObject;
+			GameObject obj = Instantiate(Resources.Load<GameObject>("ShowBus/" + cars[i].toshow));
 			obj.transform.SetParent(busSpace, false);
 			carShows.Add(obj);
 			if (cars[i].Key == Main.Sington().GetUserData().nowcar)
