@@ -123,7 +123,7 @@ public class Garage : ZallalinComponent
 
 	void SuccessFullyUpgradeCars()
 	{
-		GetNowCar().nowLevel = 5;
+		GetNowCar().nowLevel = GetNowCar().maxLevel;
 		FreashPage();
 		MasterAudio.PlaySound("upgrade");
 	}
