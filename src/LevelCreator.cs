@@ -21,7 +21,7 @@ public class LevelCreator : MonoBehaviour
 	}
 
 	[ContextMenu("CreatLevel")]
-	void CreartLevel()
+	void CreatLevel()
 	{
 		for (int i = 0; i < number; i++)
 		{

@@ -13,7 +13,7 @@ public class LevelTests : HostTest
 	[Fact]
 	public void CreatLevelKeepsNumberMissionsAndOneFinal()
 	{
-		string screen = Do("load Level1", "click LevelCreator CreartLevel");
+		string screen = Do("load Level1", "click LevelCreator CreatLevel");
 		Assert.Equal(5, screen.Split("Mission").Length);
 		Assert.Equal(2, screen.Split("Final").Length);
 		Assert.Matches(@"StartPoint at \(\d0, 2.5, 0\)", screen);
